@@ -1,0 +1,6 @@
+namespace EuroJackpot_DL
+{
+    public class Sistema
+    {
+    }
+}

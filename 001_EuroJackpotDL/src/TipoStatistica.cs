@@ -1,0 +1,9 @@
+namespace EuroJackpot_DL
+{
+    public enum TipoStatistica
+    {
+        Ritardo,
+        RitardoMedio,
+        Frequenza
+    }
+}
