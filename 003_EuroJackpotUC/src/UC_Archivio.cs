@@ -134,8 +134,8 @@ namespace EuroJackpot_UC
         }
 
         /// <summary>
-        /// Rebuilds both number lists from scratch. Each loop step adds exactly one value, 0 when
-        /// the named field is absent, so each list ends with as many entries as its loop bound.
+        /// Rebuilds both number lists from scratch, one value for each drawn number: five numbers
+        /// and two euro numbers, 0 when the named field is absent.
         /// </summary>
         private bool FormToEstrazione(Estrazione estrazione)
         {
@@ -144,7 +144,7 @@ namespace EuroJackpot_UC
             estrazione.Data = dateTimePickerDataEstrazione.Value;
             estrazione.Estratti.Elementi.Clear();
             estrazione.EuroEstratti.Elementi.Clear();
-            for (int i = 1; i <= Consts.MAX_NUMERI; i++)
+            for (int i = 1; i <= Consts.MAX_NUMERI_ESTRATTI; i++)
             {
                 Control[] c = this.Controls.Find("numericUpDownNum_" + i.ToString(), true);
                 int n = 0;
@@ -158,7 +158,7 @@ namespace EuroJackpot_UC
                     estrazione.Estratti.Elementi.Add( 0 );
                 }
             }
-            for (int i = 1; i <= Consts.MAX_EURO_NUMERI; i++)
+            for (int i = 1; i <= Consts.MAX_EURO_NUMERI_ESTRATTI; i++)
             {
                 Control[] c = this.Controls.Find("numericUpDownEuroNum_" + i.ToString(), true);
                 int n = 0;
