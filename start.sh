@@ -1,0 +1,7 @@
+#!/usr/bin/env bash
+# Builds EJWinner and starts it under Mono.
+set -eu
+cd "$(dirname "$0")"
+bash scripts/requisiti.sh
+dotnet build 002_EJWinner/EJWinner.csproj
+MONO_IOMAP=all exec mono 002_EJWinner/bin/Debug/net48/EJWinner.exe
