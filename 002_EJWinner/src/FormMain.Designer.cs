@@ -48,14 +48,13 @@ namespace EJWinner
             // 
             this.uC_Archivio1.Location = new System.Drawing.Point(12, 12);
             this.uC_Archivio1.Name = "uC_Archivio1";
-            this.uC_Archivio1.Size = new System.Drawing.Size(382, 263);
             this.uC_Archivio1.TabIndex = 0;
+            this.uC_Archivio1.ArchivioAggiornato += new System.EventHandler(this.uC_Archivio1_ArchivioAggiornato);
             // 
             // uC_SelezioneEstrazione1
             // 
             this.uC_SelezioneEstrazione1.Location = new System.Drawing.Point(12, 285);
             this.uC_SelezioneEstrazione1.Name = "uC_SelezioneEstrazione1";
-            this.uC_SelezioneEstrazione1.Size = new System.Drawing.Size(268, 27);
             this.uC_SelezioneEstrazione1.TabIndex = 1;
             this.uC_SelezioneEstrazione1.EstrazioneChanged += new EuroJackpot_UC.EstrazioneChanged(this.uC_SelezioneEstrazione1_EstrazioneChanged);
             // 

@@ -57,6 +57,17 @@ namespace EJWinner
             MostraStatistica(dataGridViewEuroNumeri, engine.Statistica.statisticaEuroNumeri);
         }
 
+        /// <summary>
+        /// After Save or Delete the selector starts again on the last draw, as on Load. The grids
+        /// are computed here too, as the selector raises nothing when that number is already shown.
+        /// </summary>
+        private void uC_Archivio1_ArchivioAggiornato(object sender, EventArgs e)
+        {
+            int ultima = Statiche.archivio.NumeroEstrazioni;
+            uC_SelezioneEstrazione1.Startup(Statiche.archivio, ultima);
+            uC_SelezioneEstrazione1_EstrazioneChanged(this, new SelezioneEstrazioneEventArgs(Statiche.archivio.DammiEstrazioneDiIndice(ultima)));
+        }
+
         private void MostraStatistica(DataGridView dgw, Dictionary<string, StatisticaNumero> statistica)
         {
             dgw.Rows.Clear();

@@ -12,6 +12,11 @@ namespace EuroJackpot_UC
         /// </summary>
         private Archivio _archivio;
 
+        /// <summary>
+        /// Raised once Save or Delete has written the archive and loaded it again.
+        /// </summary>
+        public event EventHandler ArchivioAggiornato;
+
         public UC_Archivio()
         {
             InitializeComponent();
@@ -184,6 +189,8 @@ namespace EuroJackpot_UC
         /// <summary>
         /// A draw already on the picked date is updated in place; otherwise a new draw is added.
         /// The scroll range is then recomputed to include it, and the bar moves to the last draw.
+        /// After Salva the archive is loaded again, so the new draw gets its Indice and
+        /// IndiceMensile.
         /// </summary>
         private void buttonSave_Click(object sender, EventArgs e)
         {
@@ -202,6 +209,7 @@ namespace EuroJackpot_UC
 
             SetupFromArchivio();
             _archivio.Salva(Loading);
+            RicaricaArchivio();
             MessageBox.Show("Archivio aggiornato");
             GoRead();
         }
@@ -217,10 +225,23 @@ namespace EuroJackpot_UC
                 // to read mode.
                 Initialize(_archivio);
                 SetupFromArchivio();
-                VisualizzaEstrazione();
+                RicaricaArchivio();
 
                 MessageBox.Show("Archivio aggiornato");
             }
+        }
+
+        /// <summary>
+        /// Loads the saved archive again, so every draw's Indice, IndiceMensile and UltimaDelMese
+        /// match its position and month, shows the draw at the scroll position again and tells
+        /// the subscribers.
+        /// </summary>
+        private void RicaricaArchivio()
+        {
+            _archivio.Carica(Loading);
+            VisualizzaEstrazione();
+            if (this.ArchivioAggiornato != null)
+                this.ArchivioAggiornato(this, EventArgs.Empty);
         }
 
         /// <summary>

@@ -148,10 +148,13 @@ namespace EuroJackpot_UC
             numericUpDownIndiceEstrazione.Enabled = true;
             dateTimePickerDataEstrazione.Enabled = true;
 
+            // Raising Minimum from 0 moves Value to 1, whose handler overwrites
+            // _dataEstrazioneAttuale with the first draw's date: the date asked for is kept here.
+            DateTime dataEstrazione = _dataEstrazioneAttuale;
             numericUpDownIndiceEstrazione.Minimum = 1;
             // il valore massimo e' il numero di estrazioni perche' partono da 1
             numericUpDownIndiceEstrazione.Maximum = _archivio.NumeroEstrazioni;
-            dateTimePickerDataEstrazione.Value = _dataEstrazioneAttuale;
+            dateTimePickerDataEstrazione.Value = dataEstrazione;
         }
 
         private void numericUpDownIndiceEstrazione_ValueChanged(object sender, EventArgs e)

@@ -16,16 +16,23 @@ namespace EJWinner.Tests
             return (T)padre.Controls.Find(nome, true)[0];
         }
 
-        [Fact]
-        public void FormMain_AlPrimoAvvioCopiaLArchivioDiEsempioERiempieLeGriglieDellUltimaEstrazione()
+        /// <summary>
+        /// Sets what Startup sets, with the archive in a new folder, so Load copies the sample.
+        /// </summary>
+        private static FormMain NuovaFormMain()
         {
             string dir = Path.Combine(Path.GetTempPath(), "ejw-" + Guid.NewGuid().ToString("N"), "EuroJackpotWinner");
             Statiche.ExecutionPath = AppDomain.CurrentDomain.BaseDirectory + Path.DirectorySeparatorChar;
             Statiche.DBFileName = Path.Combine(dir, "EJArchive.txt");
             Statiche.archivio = new Archivio(Statiche.DBFileName);
             Statiche.licenziato = false;
+            return new FormMain();
+        }
 
-            using (FormMain form = new FormMain())
+        [Fact]
+        public void FormMain_AlPrimoAvvioCopiaLArchivioDiEsempioERiempieLeGriglieDellUltimaEstrazione()
+        {
+            using (FormMain form = NuovaFormMain())
             {
                 form.Show();
 
@@ -44,6 +51,45 @@ namespace EJWinner.Tests
                 Assert.Equal("11", numeri.Rows[10].Cells[0].Value);
                 Assert.Equal(22, numeri.Rows[10].Cells[2].Value);
                 Assert.Equal(0, euroNumeri.Rows[7].Cells[1].Value);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void FormMain_DopoIlSalvataggioRicaricaLArchivioERiavviaIlSelettoreSullaNuovaEstrazione()
+        {
+            using (FormMain form = NuovaFormMain())
+            {
+                form.Show();
+                Estrazione nuova = new Estrazione();
+                nuova.Data = new DateTime(2025, 3, 21);
+                nuova.Estratti.Elementi.AddRange(new[] { 1, 2, 3, 4, 5 });
+                nuova.EuroEstratti.Elementi.AddRange(new[] { 1, 2 });
+                Statiche.archivio.AggiungiEstrazione(nuova);
+                Statiche.archivio.Salva(null);
+
+                // The Save button would also show a message box: the steps after Salva are run alone.
+                UC_Archivio archivio = Trova<UC_Archivio>(form, "uC_Archivio1");
+                typeof(UC_Archivio).GetMethod("RicaricaArchivio", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(archivio, null);
+
+                Estrazione ultima = Statiche.archivio.DammiEstrazioneDiIndice(23);
+                Assert.Equal(new DateTime(2025, 3, 21), ultima.Data);
+                Assert.Equal(23, ultima.Indice);
+                Assert.Equal(6, ultima.IndiceMensile);
+
+                UC_SelezioneEstrazione selettore = Trova<UC_SelezioneEstrazione>(form, "uC_SelezioneEstrazione1");
+                Assert.Equal(23, selettore.IdxEstrazione);
+                // Number 1, last drawn in draw 19, has delay 0 only when draw 23 is counted.
+                DataGridView numeri = Trova<DataGridView>(form, "dataGridViewNumeri");
+                Assert.Equal(0, numeri.Rows[0].Cells[1].Value);
+
+                DateTimePicker data = Trova<DateTimePicker>(selettore, "dateTimePickerDataEstrazione");
+                data.Value = new DateTime(2025, 3, 18);
+                Assert.Equal(22, selettore.IdxEstrazione);
+                Assert.Equal(3, numeri.Rows[0].Cells[1].Value);
+                data.Value = new DateTime(2025, 3, 21);
+                Assert.Equal(23, selettore.IdxEstrazione);
+                Assert.Equal(0, numeri.Rows[0].Cells[1].Value);
                 form.Close();
             }
         }
@@ -103,6 +149,21 @@ namespace EJWinner.Tests
             Trova<DateTimePicker>(uc, "dateTimePickerDataEstrazione").Value = new DateTime(2025, 1, 5);
             Assert.Equal(new List<Estrazione> { null }, segnalate);
             Assert.Equal(1, uc.IdxEstrazione);
+        }
+
+        [Fact]
+        public void UC_SelezioneEstrazione_AvviatoConUnaDataSiFermaSullEstrazioneDiQuellaData()
+        {
+            Archivio archivio = Archivi.Carica("2025-01-03;7;12;31;36;42;1;9", "2025-01-07;5;15;24;25;37;7;12", "2025-01-10;3;8;19;27;44;2;5");
+            UC_SelezioneEstrazione uc = new UC_SelezioneEstrazione();
+            List<Estrazione> segnalate = new List<Estrazione>();
+            uc.EstrazioneChanged += (s, e) => segnalate.Add(e.Estrazione);
+
+            uc.Startup(archivio, new DateTime(2025, 1, 7));
+
+            Assert.Same(archivio.DammiEstrazioneDiIndice(2), segnalate[segnalate.Count - 1]);
+            Assert.Equal(2, uc.IdxEstrazione);
+            Assert.Equal(new DateTime(2025, 1, 7), uc.Value);
         }
     }
 }
