@@ -58,14 +58,17 @@ namespace EJWinner
         }
 
         /// <summary>
-        /// After Save or Delete the selector starts again on the last draw, as on Load. The grids
-        /// are computed here too, as the selector raises nothing when that number is already shown.
+        /// After Save or Delete the selector starts again on the last draw, as on Load. The selector
+        /// raises EstrazioneChanged only when its number changes, so when that number is already
+        /// shown the grids are computed here.
         /// </summary>
         private void uC_Archivio1_ArchivioAggiornato(object sender, EventArgs e)
         {
             int ultima = Statiche.archivio.NumeroEstrazioni;
+            bool giaMostrata = uC_SelezioneEstrazione1.IdxEstrazione == ultima;
             uC_SelezioneEstrazione1.Startup(Statiche.archivio, ultima);
-            uC_SelezioneEstrazione1_EstrazioneChanged(this, new SelezioneEstrazioneEventArgs(Statiche.archivio.DammiEstrazioneDiIndice(ultima)));
+            if (giaMostrata)
+                uC_SelezioneEstrazione1_EstrazioneChanged(this, new SelezioneEstrazioneEventArgs(Statiche.archivio.DammiEstrazioneDiIndice(ultima)));
         }
 
         private void MostraStatistica(DataGridView dgw, Dictionary<string, StatisticaNumero> statistica)
