@@ -257,6 +257,7 @@ namespace EuroJackpot_UC
 
         private void buttonAbort_Click(object sender, EventArgs e)
         {
+            VisualizzaEstrazione();
             GoRead();
         }
 

@@ -132,6 +132,24 @@ namespace EJWinner.Tests
         }
 
         [Fact]
+        public void UC_Archivio_DopoAbortMostraDiNuovoLEstrazioneNonModificata()
+        {
+            Archivio archivio = Archivi.Carica("2025-01-03;7;12;31;36;42;1;9", "2025-01-07;5;15;24;25;37;7;12");
+            UC_Archivio uc = new UC_Archivio();
+            uc.Initialize(archivio);
+
+            Trova<Button>(uc, "buttonEdit").PerformClick();
+            Trova<NumericUpDown>(uc, "numericUpDownNum_1").Value = 6;
+            Trova<DateTimePicker>(uc, "dateTimePickerDataEstrazione").Value = new DateTime(2025, 1, 9);
+            Trova<Button>(uc, "buttonAbort").PerformClick();
+
+            Assert.Equal(5, Trova<NumericUpDown>(uc, "numericUpDownNum_1").Value);
+            Assert.Equal(new DateTime(2025, 1, 7), Trova<DateTimePicker>(uc, "dateTimePickerDataEstrazione").Value);
+            Assert.Equal(5, archivio.DammiEstrazioneDiIndice(2).Estratti.Elementi[0]);
+            Assert.True(Trova<Button>(uc, "buttonEdit").Enabled);
+        }
+
+        [Fact]
         public void UC_SelezioneEstrazione_SegnalaLEstrazioneScelta_ONullPerUnaDataSenzaEstrazione()
         {
             Archivio archivio = Archivi.Carica("2025-01-03;7;12;31;36;42;1;9", "2025-01-07;5;15;24;25;37;7;12");
