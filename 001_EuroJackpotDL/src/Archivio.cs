@@ -96,14 +96,15 @@ namespace EuroJackpot_DL
 
         /// <summary>
         /// Writes every draw back in the same ';' layout Carica reads, overwriting the file. Any
-        /// failure returns false, and the writer is then not closed.
+        /// failure closes the writer and returns false.
         /// </summary>
         public bool Salva(Loader loader)
         {
             bool ok = true;
+            StreamWriter sw = null;
             try
             {
-                StreamWriter sw = new StreamWriter(_archiveFileName);
+                sw = new StreamWriter(_archiveFileName);
                 string line = "";
                 foreach (Estrazione estrazione in _estrazioni)
                 {
@@ -121,6 +122,7 @@ namespace EuroJackpot_DL
             }
             catch
             {
+                if (sw != null) sw.Close();
                 ok = false;
             }
             return ok;

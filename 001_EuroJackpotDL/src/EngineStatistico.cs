@@ -59,10 +59,9 @@ namespace EuroJackpot_DL
         /// </summary>
         public void CalcolaStatistiche()
         {
-            // Dictionaries are cleared but estrazioniConsiderate is not, so repeated runs add the
-            // same draws again.
             _statistica.statisticaNumeri.Clear();
             _statistica.statisticaEuroNumeri.Clear();
+            _statistica.estrazioniConsiderate.Clear();
             _configurazione.GeneraCombinazioni();
             for (int numEstrazione = _configurazione.idxStart; numEstrazione <= _configurazione.idxEnd; numEstrazione++)
             {

@@ -32,8 +32,8 @@ namespace EuroJackpot_UC
                 // and the top value is 120.
                 hScrollBarIndiceEstrazione.Maximum = _archivio.NumeroEstrazioni - 1 + hScrollBarIndiceEstrazione.LargeChange;
                 // Moves to the last draw. If the value changes, ValueChanged then displays that
-                // draw.
-                hScrollBarIndiceEstrazione.Value = _archivio.NumeroEstrazioni;
+                // draw. An empty archive stays on the minimum, 1, where no draw is shown.
+                hScrollBarIndiceEstrazione.Value = Math.Max(_archivio.NumeroEstrazioni, hScrollBarIndiceEstrazione.Minimum);
             }
         }
 

@@ -103,6 +103,11 @@ namespace EJWinner.Tests
             Assert.Equal(1, engine.Statistica.statisticaNumeri["01;02"].ritAttuale);
             Assert.Equal(0, engine.Statistica.statisticaNumeri["01;02;03"].frequenza);
             Assert.Equal(2, engine.Statistica.statisticaNumeri["01;02;03"].ritMassimo);
+
+            // Computed again with monthly index 2 allowed too, each draw is considered once.
+            engine.Configurazione.indiceMensiliAmmessi.Add(2);
+            engine.CalcolaStatistiche();
+            Assert.Equal(3, engine.Statistica.estrazioniConsiderate.Count);
         }
 
         [Fact]

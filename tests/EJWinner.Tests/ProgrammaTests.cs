@@ -111,6 +111,13 @@ namespace EJWinner.Tests
             Assert.Equal(5, Trova<NumericUpDown>(uc, "numericUpDownNum_1").Value);
             Assert.Equal(12, Trova<NumericUpDown>(uc, "numericUpDownEuroNum_2").Value);
             Assert.Equal("2", Trova<Label>(uc, "labelIndiceMensile").Text);
+
+            // As after deleting the only draw: the bar stays on 1 and the fields show 0.
+            for (int i = 3; i >= 1; i--)
+                archivio.EliminaEstrazioneDiIndice(i);
+            uc.Initialize(archivio);
+            Assert.Equal(1, Trova<HScrollBar>(uc, "hScrollBarIndiceEstrazione").Value);
+            Assert.Equal(0, Trova<NumericUpDown>(uc, "numericUpDownNum_1").Value);
         }
 
         [Fact]
