@@ -3,5 +3,5 @@
 set -eu
 cd "$(dirname "$0")"
 bash scripts/requisiti.sh
-dotnet build 002_EJWinner/EJWinner.csproj
-MONO_IOMAP=all exec mono 002_EJWinner/bin/Debug/net48/EJWinner.exe
+dotnet build EJWinner/EJWinner.csproj
+MONO_IOMAP=all exec mono EJWinner/bin/Debug/net48/EJWinner.exe
