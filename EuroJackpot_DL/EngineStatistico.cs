@@ -230,8 +230,8 @@ namespace EuroJackpot_DL
                         {
                             // e.g. a three-number forecast that hits all three yields three
                             // singles, three pairs and one triple.
-                            List<Numeri> ambiInPrevisione = Utility.GetCombinazioniInt(previsione, numEstratti, null);
-                            foreach (Numeri numeri in ambiInPrevisione)
+                            List<Numeri> combinazioniInPrevisione = Utility.GetCombinazioniInt(previsione, numEstratti, null);
+                            foreach (Numeri numeri in combinazioniInPrevisione)
                             {
                                 
                                 if ( (!euroNumeri && estrazioneDaValutare.NumeriContainsAll(numeri))|| (euroNumeri && estrazioneDaValutare.EuroNumeriContainsAll(numeri)))

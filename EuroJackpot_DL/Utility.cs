@@ -11,26 +11,26 @@ namespace EuroJackpot_DL
         /// <param name="numeri">Numeri di partenza</param>
         /// <param name="combinazioni">Quanti numeri combinati assieme</param>
         /// <returns>Restituisce la lista delle combinazioni trovate</returns>
-        public static List<Numeri> GetCombinazioniInt(Numeri numeri, int combinazioni, FiltroSistema fitro)
+        public static List<Numeri> GetCombinazioniInt(Numeri numeri, int combinazioni, FiltroSistema filtro)
         {
             List<Numeri> l = new List<Numeri>();
             
             switch (combinazioni)
             {
                 case 1:
-                    l = GetCombinazioniInt_1(numeri, fitro);
+                    l = GetCombinazioniInt_1(numeri, filtro);
                     break;
                 case 2:
-                    l = GetCombinazioniInt_2(numeri, fitro);
+                    l = GetCombinazioniInt_2(numeri, filtro);
                     break;
                 case 3:
-                    l = GetCombinazioniInt_3(numeri, fitro);
+                    l = GetCombinazioniInt_3(numeri, filtro);
                     break;
                 case 4:
-                    l = GetCombinazioniInt_4(numeri, fitro);
+                    l = GetCombinazioniInt_4(numeri, filtro);
                     break;
                 case 5:
-                    l = GetCombinazioniInt_5(numeri, fitro);
+                    l = GetCombinazioniInt_5(numeri, filtro);
                     break;
             }
 

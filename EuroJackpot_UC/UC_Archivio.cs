@@ -249,7 +249,7 @@ namespace EuroJackpot_UC
         /// default, or setting Value throws. Refresh repaints at once instead of waiting for the
         /// message loop.
         /// </summary>
-        private void Loading(string Loader, int percentuale)
+        private void Loading(string message, int percentuale)
         {
             progressBar1.Value = percentuale;
             progressBar1.Refresh();

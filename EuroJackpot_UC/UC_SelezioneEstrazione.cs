@@ -10,22 +10,22 @@ namespace EuroJackpot_UC
     /// </summary>
     public class SelezioneEstrazioneEventArgs : EventArgs
     {
-        private Estrazione _estrData;
+        private Estrazione _estrazione;
 
-        public SelezioneEstrazioneEventArgs(Estrazione estrData)
+        public SelezioneEstrazioneEventArgs(Estrazione estrazione)
         {
-            this._estrData = estrData;
+            this._estrazione = estrazione;
         }
 
         public Estrazione Estrazione
         {
             get
             {
-                return _estrData;
+                return _estrazione;
             }
             set
             {
-                _estrData = value;
+                _estrazione = value;
             }
         }
     }
