@@ -149,10 +149,9 @@ namespace EuroJackpot_DL
         /// </summary>
         public Estrazione DammiEstrazioneDel(DateTime dataEstrazione)
         {
-            Estrazione estr = null;
-            foreach (Estrazione _estr in _estrazioni)
-                if (_estr.Data == dataEstrazione) return _estr;
-            return estr;
+            foreach (Estrazione estr in _estrazioni)
+                if (estr.Data == dataEstrazione) return estr;
+            return null;
         }
 
 
@@ -161,9 +160,8 @@ namespace EuroJackpot_DL
         /// </summary>
         public bool AggiungiEstrazione(Estrazione estrazione)
         {
-            bool ok = false;
             _estrazioni.Add(estrazione);
-            return ok;
+            return false;
         }
 
         /// <summary>
@@ -172,10 +170,9 @@ namespace EuroJackpot_DL
         /// </summary>
         public bool EliminaEstrazioneDiIndice(int indiceEstrazione)
         {
-            bool ok = false;
             Estrazione estr = DammiEstrazioneDiIndice(indiceEstrazione);
             if (estr != null) _estrazioni.Remove(estr);
-            return ok;
+            return false;
         }
 
         public void Altera()

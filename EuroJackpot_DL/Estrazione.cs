@@ -64,7 +64,6 @@ namespace EuroJackpot_DL
         /// </summary>
         public bool NumeriContainsAll(Numeri numeriEstratti)
         {
-            bool ok = true;
             foreach (int numEstratto in numeriEstratti.Elementi)
             {
                 if (!_estratti.Elementi.Contains(numEstratto))
@@ -72,14 +71,13 @@ namespace EuroJackpot_DL
                     return false;
                 }
             }
-            return ok;
+            return true;
         }
         /// <summary>
         /// Same check as NumeriContainsAll, against the euro numbers.
         /// </summary>
         public bool EuroNumeriContainsAll(Numeri numeriEstratti)
         {
-            bool ok = true;
             foreach (int numEstratto in numeriEstratti.Elementi)
             {
                 if (!_euroEstratti.Elementi.Contains(numEstratto))
@@ -87,7 +85,7 @@ namespace EuroJackpot_DL
                     return false;
                 }
             }
-            return ok;
+            return true;
         }
 
 

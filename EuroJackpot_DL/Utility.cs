@@ -232,8 +232,7 @@ namespace EuroJackpot_DL
         public static int DifferenzaCinquanta(int num1, int num2)
         {
             // No wrap at 50 is applied: 3 and 48 give 45.
-            int i = Math.Abs(num1 - num2);
-            return i;
+            return Math.Abs(num1 - num2);
         }
     }
 }

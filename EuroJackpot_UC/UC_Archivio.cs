@@ -144,19 +144,15 @@ namespace EuroJackpot_UC
         /// </summary>
         private bool FormToEstrazione(Estrazione estrazione)
         {
-            bool bRes = false;
-
             estrazione.Data = dateTimePickerDataEstrazione.Value;
             estrazione.Estratti.Elementi.Clear();
             estrazione.EuroEstratti.Elementi.Clear();
             for (int i = 1; i <= Consts.MAX_NUMERI_ESTRATTI; i++)
             {
                 Control[] c = this.Controls.Find("numericUpDownNum_" + i.ToString(), true);
-                int n = 0;
                 try
                 {
-                    n = (int)(c[0] as NumericUpDown).Value;
-                    estrazione.Estratti.Elementi.Add( n );
+                    estrazione.Estratti.Elementi.Add( (int)(c[0] as NumericUpDown).Value );
                 }
                 catch
                 {
@@ -166,11 +162,9 @@ namespace EuroJackpot_UC
             for (int i = 1; i <= Consts.MAX_EURO_NUMERI_ESTRATTI; i++)
             {
                 Control[] c = this.Controls.Find("numericUpDownEuroNum_" + i.ToString(), true);
-                int n = 0;
                 try
                 {
-                    n = (int)(c[0] as NumericUpDown).Value;
-                    estrazione.EuroEstratti.Elementi.Add( n );
+                    estrazione.EuroEstratti.Elementi.Add( (int)(c[0] as NumericUpDown).Value );
                 }
                 catch
                 {
