@@ -319,7 +319,7 @@ namespace EuroJackpot_DL
             {
                 // Size i of the combinations maps to the sortita type, from single (1) up to five
                 // numbers (5).
-                for (int i = 1; i <= 5; i++)
+                for (int i = 1; i <= Consts.MAX_NUMERI_ESTRATTI; i++)
                 {
                     TipoSortita tipoSortita = TipoSortita.Ambata;
                     switch (i)

@@ -197,9 +197,9 @@ namespace EuroJackpot_DL
             int i = num1 + num2;
             // Brings a positive sum into 1..50: 45+12=57 gives 7, and 50+50=100 gives 50. A sum of
             // 0 or less is returned unchanged.
-            while (i > 50)
+            while (i > Consts.MAX_NUMERI)
             {
-                i = i - 50;
+                i = i - Consts.MAX_NUMERI;
             }
             return i;
         }
